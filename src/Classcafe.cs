@@ -1,0 +1,66 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace EXAMEN_FINAL
+{
+    public class Classcafe
+    {
+        public String registrar(string Usuario, String Clave, String Telefono, String Correo)
+        {
+            SqlConnection conectio = new SqlConnection();
+            SqlCommand command = new SqlCommand();
+
+            conectio.ConnectionString = "Server=sqlserver.example;Database=CafeDb;User Id=<db-user>;Password=<db-password>;";
+            command.Connection = conectio;
+            command.CommandType = CommandType.Text;
+            command.CommandText = "INSERT INTO Usuarios(usuario,clave,email,telefono) VALUES(@usuario,@clave,@email,@telefono)";
+            command.Parameters.AddWithValue("@usuario", Usuario ?? "");
+            command.Parameters.AddWithValue("@clave", Clave ?? "");
+            command.Parameters.AddWithValue("@email", Correo ?? "");
+            command.Parameters.AddWithValue("@telefono", Telefono ?? "");
+
+            try
+            {
+                conectio.Open();
+                command.ExecuteNonQuery();
+                conectio.Close();
+            }
+            catch (System.Exception ex)
+            {
+                return (ex.Message);
+            }
+            return ("¡Done!");
+
+        }
+
+        public DataSet query(string user, string clav)
+        {
+            SqlConnection conexion = new SqlConnection();
+            SqlCommand comando = new SqlCommand();
+            SqlDataAdapter adaptador = new SqlDataAdapter();
+
+            DataSet ds = new DataSet();
+
+
+            conexion.ConnectionString = "Server=sqlserver.example;Database=CafeDb;User Id=<db-user>;Password=<db-password>;";
+            comando.Connection = conexion;
+            comando.CommandType = CommandType.Text;
+            comando.CommandText = "SELECT * FROM USUARIOS where usuario = @usuario and clave = @clave";
+            comando.Parameters.AddWithValue("@usuario", user ?? "");
+            comando.Parameters.AddWithValue("@clave", clav ?? "");
+            adaptador.SelectCommand = comando;
+
+            conexion.Open();
+
+            adaptador.Fill(ds);
+
+            conexion.Close();
+
+            return ds;
+        }
+    }
+}
