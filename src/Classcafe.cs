@@ -2,6 +2,7 @@ using System;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
 
@@ -14,7 +15,7 @@ namespace EXAMEN_FINAL
             SqlConnection conectio = new SqlConnection();
             SqlCommand command = new SqlCommand();
 
-            conectio.ConnectionString = "Server=sqlserver.example;Database=CafeDb;User Id=<db-user>;Password=<db-password>;";
+            conectio.ConnectionString = ConfigurationManager.ConnectionStrings["CafeDb"].ConnectionString;
             command.Connection = conectio;
             command.CommandType = CommandType.Text;
             command.CommandText = "INSERT INTO Usuarios(usuario,clave,email,telefono) VALUES(@usuario,@clave,@email,@telefono)";
@@ -46,7 +47,7 @@ namespace EXAMEN_FINAL
             DataSet ds = new DataSet();
 
 
-            conexion.ConnectionString = "Server=sqlserver.example;Database=CafeDb;User Id=<db-user>;Password=<db-password>;";
+            conexion.ConnectionString = ConfigurationManager.ConnectionStrings["CafeDb"].ConnectionString;
             comando.Connection = conexion;
             comando.CommandType = CommandType.Text;
             comando.CommandText = "SELECT * FROM USUARIOS where usuario = @usuario and clave = @clave";
