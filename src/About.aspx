@@ -1,4 +1,4 @@
-<%@ Page Title="About" MasterPageFile="~/Site.Master" CodeBehind="About.aspx.cs" Inherits="EXAMEN_FINAL.About" %>
+<%@ Page Title="About" MasterPageFile="~/Site.Master" Inherits="EXAMEN_FINAL.About" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
     <h1>About</h1>
 </asp:Content>

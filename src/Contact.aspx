@@ -1,4 +1,4 @@
-<%@ Page Title="Contact" MasterPageFile="~/Site.Master" CodeBehind="Contact.aspx.cs" Inherits="EXAMEN_FINAL.Contact" %>
+<%@ Page Title="Contact" MasterPageFile="~/Site.Master" Inherits="EXAMEN_FINAL.Contact" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
     <h1>Contact</h1>
 </asp:Content>

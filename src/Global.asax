@@ -1,1 +1,1 @@
-<%@ Application CodeBehind="Global.asax.cs" Inherits="EXAMEN_FINAL.Global" %>
+<%@ Application Inherits="EXAMEN_FINAL.Global" %>

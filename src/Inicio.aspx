@@ -1,4 +1,4 @@
-<%@ Page Title="Inicio" MasterPageFile="~/Site.Master" CodeBehind="Inicio.aspx.cs" Inherits="EXAMEN_FINAL.Inicio" %>
+<%@ Page Title="Inicio" MasterPageFile="~/Site.Master" Inherits="EXAMEN_FINAL.Inicio" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
     <h1>Inicio</h1>
 </asp:Content>

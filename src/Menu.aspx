@@ -1,4 +1,4 @@
-<%@ Page Title="Menu" MasterPageFile="~/Site.Master" CodeBehind="Menu.aspx.cs" Inherits="EXAMEN_FINAL.Menu" %>
+<%@ Page Title="Menu" MasterPageFile="~/Site.Master" Inherits="EXAMEN_FINAL.Menu" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
     <h1>Menu</h1>
 </asp:Content>

@@ -1,2 +1,2 @@
-<%@ Control CodeBehind="ViewSwitcher.ascx.cs" Inherits="EXAMEN_FINAL.ViewSwitcher" %>
+<%@ Control Inherits="EXAMEN_FINAL.ViewSwitcher" %>
 <%: CurrentView %> view | <a href="<%: SwitchUrl %>">Switch to <%: AlternateView %></a>

@@ -35,7 +35,6 @@ namespace Microsoft.AspNet.FriendlyUrls
         }
     }
 
-    // Records the chosen view and goes back to ReturnUrl.
     class SwitchView : IRouteHandler, IHttpHandler
     {
         public IHttpHandler GetHttpHandler(RequestContext context) => this;
