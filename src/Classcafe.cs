@@ -20,7 +20,7 @@ namespace EXAMEN_FINAL
             command.CommandType = CommandType.Text;
             command.CommandText = "INSERT INTO Usuarios(usuario,clave,email,telefono) VALUES(@usuario,@clave,@email,@telefono)";
             command.Parameters.AddWithValue("@usuario", Usuario ?? "");
-            command.Parameters.AddWithValue("@clave", Clave ?? "");
+            command.Parameters.AddWithValue("@clave", Hash(Usuario, Clave ?? ""));
             command.Parameters.AddWithValue("@email", Correo ?? "");
             command.Parameters.AddWithValue("@telefono", Telefono ?? "");
 
@@ -32,6 +32,7 @@ namespace EXAMEN_FINAL
             }
             catch (System.Exception ex)
             {
+                conectio.Close();
                 return (ex.Message);
             }
             return ("¡Done!");
@@ -52,16 +53,27 @@ namespace EXAMEN_FINAL
             comando.CommandType = CommandType.Text;
             comando.CommandText = "SELECT * FROM USUARIOS where usuario = @usuario and clave = @clave";
             comando.Parameters.AddWithValue("@usuario", user ?? "");
-            comando.Parameters.AddWithValue("@clave", clav ?? "");
+            comando.Parameters.AddWithValue("@clave", Hash(user, clav ?? ""));
             adaptador.SelectCommand = comando;
 
             conexion.Open();
 
-            adaptador.Fill(ds);
-
-            conexion.Close();
+            try
+            {
+                adaptador.Fill(ds);
+            }
+            finally
+            {
+                conexion.Close();
+            }
 
             return ds;
+        }
+
+        // PBKDF2, salted with the user name
+        static String Hash(String Usuario, String Clave)
+        {
+            return Convert.ToBase64String(new System.Security.Cryptography.Rfc2898DeriveBytes(Clave, System.Text.Encoding.UTF8.GetBytes("Usuarios" + Usuario), 10000).GetBytes(32));
         }
     }
 }

@@ -10,7 +10,9 @@ namespace EXAMEN_FINAL.Tests
         public void RegisteredUserIsFoundWithItsPasswordOnly()
         {
             Assert.Equal("¡Done!", cafe.registrar("ana", "secreta", "555-0101", "ana@cafe.test"));
-            Assert.Equal("ana@cafe.test", cafe.query("ana", "secreta").Tables[0].Rows[0]["email"]);
+            var row = cafe.query("ana", "secreta").Tables[0].Rows[0];
+            Assert.Equal("ana@cafe.test", row["email"]);
+            Assert.NotEqual("secreta", row["clave"]);
             Assert.Equal(0, cafe.query("ana", "otra").Tables[0].Rows.Count);
         }
 
