@@ -7,8 +7,8 @@ namespace EXAMEN_FINAL
     {
         public static void RegisterRoutes(RouteCollection routes)
         {
-            var settings = new Microsoft.AspNet.FriendlyUrls.FriendlyUrlSettings();
-            settings.AutoRedirectMode = Microsoft.AspNet.FriendlyUrls.RedirectMode.Off;
+            var settings = new FriendlyUrlSettings();
+            settings.AutoRedirectMode = RedirectMode.Off;
             routes.EnableFriendlyUrls(settings);
         }
     }

@@ -26,9 +26,7 @@ namespace EXAMEN_FINAL
                 return;
             }
 
-            string switchUrl = GetRouteUrl(routeName, new { view = AlternateView, decode = true });
-            switchUrl = switchUrl + "?ReturnUrl=" + HttpUtility.UrlEncode(Request.RawUrl);
-            SwitchUrl = switchUrl;
+            SwitchUrl = GetRouteUrl(routeName, new { view = AlternateView, decode = true }) + "?ReturnUrl=" + HttpUtility.UrlEncode(Request.RawUrl);
         }
     }
 }
